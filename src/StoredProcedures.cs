@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using Microsoft.SqlServer.Server;
 using Belvanor.PDSNet.ISDSWS;
-using Belvanor.TISNet.AppLibrary.Databaze;
 using Belvanor.TISNet.AppLibrary.Obecne;
 
 /// <summary>
