@@ -47,6 +47,7 @@ public static class Program {
             procedura.Invoke(null, hodnoty);
         }
         catch (TargetInvocationException ex) {
+            Console.WriteLine("Msg 6522, Level 16, State 1, Procedure {0}", nazev);
             Console.WriteLine("A .NET Framework error occurred during execution of user-defined routine or aggregate \"{0}\":", nazev);
             Console.WriteLine("{0}: {1}", ex.InnerException.GetType().FullName, ex.InnerException.Message);
             return 1;
