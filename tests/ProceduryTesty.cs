@@ -94,11 +94,12 @@ public class ProceduryTesty : IClassFixture<SpustenaSluzba> {
         finally {
             Console.SetOut(puvodni);
         }
-        string[] radky = vystup.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+        string text = vystup.ToString();
+        string[] radky = text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         return new Vysledek {
             Radky = radky.Skip(1).Where(r => !r.StartsWith("@")).ToArray(),
             Vystupy = radky.Where(r => r.StartsWith("@")).Select(r => r.Substring(1).Split(new[] { " = " }, 2, StringSplitOptions.None)).ToDictionary(p => p[0], p => p[1]),
-            Text = vystup.ToString()
+            Text = text
         };
     }
 
