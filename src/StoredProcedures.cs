@@ -464,7 +464,7 @@ public class StoredProcedures {
             new SqlMetaData("adZipCode", SqlDbType.NVarChar, 10),
             new SqlMetaData("biCity", SqlDbType.NVarChar, 100),
             new SqlMetaData("biCounty", SqlDbType.NVarChar, 100),
-            new SqlMetaData("biDate.Value", SqlDbType.DateTime),
+            new SqlMetaData("biDate", SqlDbType.DateTime),
             new SqlMetaData("biState", SqlDbType.NVarChar, 100),
             new SqlMetaData("email", SqlDbType.NVarChar, 100),
             new SqlMetaData("firmName", SqlDbType.NVarChar, 100),

@@ -35,7 +35,7 @@ namespace Belvanor.PDSNet.ISDSWS {
                 }
             }
 
-            request.GetResponse();            
+            request.GetResponse().Close();
         }
         private void PripojSluzbu(SqlGuid uzivatelId)
         {
