@@ -55,7 +55,7 @@ public class StoredProcedures {
     }
     #endregion
     
-    #region Uložená procedura FindDataBoxDetai
+    #region Uložená procedura FindDataBoxDetail
 
     /// <summary>
     /// Uložená procedura pro vyhledání datové schránky podle zadaného ID datové schránky.
